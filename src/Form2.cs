@@ -386,6 +386,7 @@ namespace iBackDownloader
                 // MouseClick fires for any mouse button, including the right-click that opens
                 // ContextMenuStrip1. A double-click also delivers a click first, so
                 // NotifyIcon1_MouseClick runs before NotifyIcon1_MouseDoubleClick.
+                // NotifyIcon1_MouseClick acts on the left button only.
                 MouseEventHandler value1 = NotifyIcon1_MouseClick;
                 MouseEventHandler value2 = NotifyIcon1_MouseDoubleClick;
                 if (_NotifyIcon1 != null)
@@ -984,10 +985,13 @@ namespace iBackDownloader
 
         /// <summary>
         /// Runs on every click, including a right-click for the context menu and the first half of
-        /// a double-click. Each time, this window is hidden and Form1 is shown.
+        /// a double-click. A left click hides this window and shows Form1; a right-click only lets
+        /// the context menu open.
         /// </summary>
         private void NotifyIcon1_MouseClick(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left)
+                return;
             this.Hide();
             MyProject.Forms.Form1.Show();
         }

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -49,6 +50,19 @@ namespace iBackDownloader.Tests
             Assert.False(main.Visible);
             main.OpenToolStripMenuItem.PerformClick();
             Assert.True(main.Visible);
+            // A right-click on the tray icon only opens its menu; a left double-click delivers a
+            // click, which shows Form1, then the double-click, which brings the main window back.
+            MethodInfo raise = typeof(NotifyIcon).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            raise.Invoke(main.NotifyIcon1, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+            Assert.True(main.Visible);
+            Assert.False(MyProject.Forms.Form1.Visible);
+            var left = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
+            raise.Invoke(main.NotifyIcon1, new object[] { left });
+            Assert.False(main.Visible);
+            Assert.True(MyProject.Forms.Form1.Visible);
+            typeof(NotifyIcon).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.NotifyIcon1, new object[] { left });
+            Assert.True(main.Visible);
+            Assert.False(MyProject.Forms.Form1.Visible);
         }
 
         [Fact]

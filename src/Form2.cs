@@ -32,8 +32,8 @@ namespace iBackDownloader
         private ToolStripStatusLabel _ToolStripStatusLabel2;
         [AccessedThroughProperty("MenuStrip1")]
         private MenuStrip _MenuStrip1;
-        [AccessedThroughProperty("TestToolStripMenuItem")]
-        private ToolStripMenuItem _TestToolStripMenuItem;
+        [AccessedThroughProperty("TaskToolStripMenuItem")]
+        private ToolStripMenuItem _TaskToolStripMenuItem;
         [AccessedThroughProperty("AddToolStripMenuItem")]
         private ToolStripMenuItem _AddToolStripMenuItem;
         [AccessedThroughProperty("ExitToolStripMenuItem")]
@@ -154,7 +154,7 @@ namespace iBackDownloader
             this.ToolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
             this.ToolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
             this.MenuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.TestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AddToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ExitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -280,7 +280,7 @@ namespace iBackDownloader
             // MenuStrip1
             // 
             this.MenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			        this.TestToolStripMenuItem,
+			        this.TaskToolStripMenuItem,
 			        this.AboutToolStripMenuItem,
 			        this.ContrlToolStripMenuItem
 		        });
@@ -290,15 +290,15 @@ namespace iBackDownloader
             this.MenuStrip1.TabIndex = 6;
             this.MenuStrip1.Text = "MenuStrip1";
             // 
-            // TestToolStripMenuItem
+            // TaskToolStripMenuItem
             // 
-            this.TestToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TaskToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			        this.AddToolStripMenuItem,
 			        this.ExitToolStripMenuItem
 		        });
-            this.TestToolStripMenuItem.Name = "TestToolStripMenuItem";
-            this.TestToolStripMenuItem.Size = new System.Drawing.Size(45, 20);
-            this.TestToolStripMenuItem.Text = "Task";
+            this.TaskToolStripMenuItem.Name = "TaskToolStripMenuItem";
+            this.TaskToolStripMenuItem.Size = new System.Drawing.Size(45, 20);
+            this.TaskToolStripMenuItem.Text = "Task";
             // 
             // AddToolStripMenuItem
             // 
@@ -562,12 +562,12 @@ namespace iBackDownloader
             }
         }
 
-        internal virtual ToolStripMenuItem TestToolStripMenuItem
+        internal virtual ToolStripMenuItem TaskToolStripMenuItem
         {
             [DebuggerNonUserCode()]
             get
             {
-                return _TestToolStripMenuItem;
+                return _TaskToolStripMenuItem;
             }
 
             [DebuggerNonUserCode()]
@@ -576,12 +576,12 @@ namespace iBackDownloader
             {
                 // This handler has no body, so clicking the item only opens its drop-down of Add
                 // and Exit.
-                EventHandler value1 = TestToolStripMenuItem_Click;
-                if (_TestToolStripMenuItem != null)
-                    _TestToolStripMenuItem.Click -= value1;
-                _TestToolStripMenuItem = value;
-                if (_TestToolStripMenuItem != null)
-                    _TestToolStripMenuItem.Click += value1;
+                EventHandler value1 = TaskToolStripMenuItem_Click;
+                if (_TaskToolStripMenuItem != null)
+                    _TaskToolStripMenuItem.Click -= value1;
+                _TaskToolStripMenuItem = value;
+                if (_TaskToolStripMenuItem != null)
+                    _TaskToolStripMenuItem.Click += value1;
             }
         }
 
@@ -887,7 +887,7 @@ namespace iBackDownloader
             this.ToolStripStatusLabel2.Text = "";
         }
 
-        private void TestToolStripMenuItem_Click(object sender, EventArgs e)
+        private void TaskToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 

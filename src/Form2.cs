@@ -56,8 +56,8 @@ namespace iBackDownloader
         private ToolStripMenuItem _ExitToolStripMenuItem1;
         [AccessedThroughProperty("ToolStripStatusLabel3")]
         private ToolStripStatusLabel _ToolStripStatusLabel3;
-        [AccessedThroughProperty("ContrlToolStripMenuItem")]
-        private ToolStripMenuItem _ContrlToolStripMenuItem;
+        [AccessedThroughProperty("ControlToolStripMenuItem")]
+        private ToolStripMenuItem _ControlToolStripMenuItem;
         [AccessedThroughProperty("HideToolStripMenuItem")]
         private ToolStripMenuItem _HideToolStripMenuItem;
         /// <summary>
@@ -159,7 +159,7 @@ namespace iBackDownloader
             this.ExitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.ContrlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ControlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.HideToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ContextMenuStrip1.SuspendLayout();
             this.StatusStrip1.SuspendLayout();
@@ -282,7 +282,7 @@ namespace iBackDownloader
             this.MenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			        this.TaskToolStripMenuItem,
 			        this.AboutToolStripMenuItem,
-			        this.ContrlToolStripMenuItem
+			        this.ControlToolStripMenuItem
 		        });
             this.MenuStrip1.Location = new System.Drawing.Point(0, 0);
             this.MenuStrip1.Name = "MenuStrip1";
@@ -325,12 +325,12 @@ namespace iBackDownloader
             this.AboutToolStripMenuItem1.Size = new System.Drawing.Size(111, 22);
             this.AboutToolStripMenuItem1.Text = "About";
             // 
-            // ContrlToolStripMenuItem
+            // ControlToolStripMenuItem
             // 
-            this.ContrlToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.HideToolStripMenuItem });
-            this.ContrlToolStripMenuItem.Name = "ContrlToolStripMenuItem";
-            this.ContrlToolStripMenuItem.Size = new System.Drawing.Size(62, 20);
-            this.ContrlToolStripMenuItem.Text = "Control";
+            this.ControlToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.HideToolStripMenuItem });
+            this.ControlToolStripMenuItem.Name = "ControlToolStripMenuItem";
+            this.ControlToolStripMenuItem.Size = new System.Drawing.Size(62, 20);
+            this.ControlToolStripMenuItem.Text = "Control";
             // 
             // HideToolStripMenuItem
             // 
@@ -806,19 +806,19 @@ namespace iBackDownloader
             }
         }
 
-        internal virtual ToolStripMenuItem ContrlToolStripMenuItem
+        internal virtual ToolStripMenuItem ControlToolStripMenuItem
         {
             [DebuggerNonUserCode()]
             get
             {
-                return _ContrlToolStripMenuItem;
+                return _ControlToolStripMenuItem;
             }
 
             [DebuggerNonUserCode()]
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                _ContrlToolStripMenuItem = value;
+                _ControlToolStripMenuItem = value;
             }
         }
 

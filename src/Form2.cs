@@ -80,25 +80,21 @@ namespace iBackDownloader
         {
             int count;
             int i;
-            WeakReference wr;
-            object ListLockTemp = __ENCList;
             // Several threads may construct forms at once. The lock keeps the compaction pass and
             // the Add from interleaving.
-            lock (ListLockTemp)
+            lock (__ENCList)
             {
                 // Dead entries are swept only when the list is full, so the cost is paid once per
                 // growth step rather than on every add.
                 if (__ENCList.Count == __ENCList.Capacity)
                 {
                     count = 0;
-                    var loopTo = checked(__ENCList.Count - 1);
                     // Live entries are slid down over dead ones while keeping their order. For
                     // example, with entries [live, dead, live, dead], count ends at 2 and the two
                     // live entries occupy slots 0 and 1.
-                    for (i = 0; i <= loopTo; i++)
+                    for (i = 0; i < __ENCList.Count; i++)
                     {
-                        wr = __ENCList[i];
-                        if (wr.IsAlive)
+                        if (__ENCList[i].IsAlive)
                         {
                             if (i != count)
                                 __ENCList[count] = __ENCList[i];
@@ -112,7 +108,7 @@ namespace iBackDownloader
                     // again. The following sweep then waits until that new capacity fills.
                     __ENCList.Capacity = __ENCList.Count;
                 }
-                __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
+                __ENCList.Add(new WeakReference(value));
             }
         }
 
